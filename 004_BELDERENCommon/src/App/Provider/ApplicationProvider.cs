@@ -1,0 +1,37 @@
+using Conf=BELDEREN.Common.Application.Configuration;
+using DXManager=DevExpress.XtraEditors.XtraMessageBox;
+using BELDEREN.Common.Core.Manager;
+using BELDEREN.Common.Screen;
+using BELDEREN.Common.Profile;
+using System.Windows;
+using BELDEREN.Common.Service;
+
+namespace BELDEREN.Common.App.Provider
+{
+	public class ApplicationProvider:BELDEREN.Common.Interface.IApplication
+	{
+		protected BELDEREN.Common.Interface.IScreenManager I_SCM { get; set; }
+		
+		public ApplicationProvider()
+		{
+		}
+		
+		public virtual int Initialize()
+		{
+			#region Initialize Application
+			
+			if(Conf.Initialize() != 0)
+			{
+				return -1;
+			}
+			
+			#endregion
+			return 0;
+		}
+		
+		public virtual void Execute()
+		{
+			I_SCM.Execute();
+		}
+	}
+}
