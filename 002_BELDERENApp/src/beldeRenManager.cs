@@ -1,4 +1,3 @@
-using BELDEREN.Common.Core.Option;
 using BELDEREN.Common.Interface;
 using System;
 using System.Diagnostics;

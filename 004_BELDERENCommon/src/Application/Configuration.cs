@@ -14,6 +14,7 @@ namespace BELDEREN.Common.Application
 		private static readonly string _SectionApplication = "APPLICATION";
 		private static readonly string _SectionDatabase = "DATABASE";
 		private static readonly string _SectionNetwork = "NETWORK";
+		private static readonly string _SectionUpdater = "UPDATER";
 		private static string _AppDirectory = string.Empty;
 		private static string _AppVersion = "1.00";
 		
@@ -160,6 +161,39 @@ namespace BELDEREN.Common.Application
 		{
 			get { return _profile.GetValue(_SectionNetwork, "SignalRPort", "80"); }
 			set { _profile.SetValue(_SectionNetwork, "SignalRPort", value); }
+		}
+		
+		#endregion
+
+		#region Updater
+		public static string ExecuteFileName
+		{
+			get { return _profile.GetValue(_SectionUpdater, "ExecuteFileName", "iServerManager.exe"); }
+			set { _profile.SetValue(_SectionUpdater, "ExecuteFileName", value); }
+		}
+		
+		public static string UpdateUri
+		{
+			get { return _profile.GetValue(_SectionUpdater, "UpdateUri", "http://" + SignalRIp + ":" + SignalRPort + "/"); }
+			set { _profile.SetValue(_SectionUpdater, "UpdateUri", value); }
+		}
+		
+		public static string UpdateListFileName
+		{
+			get { return _profile.GetValue(_SectionUpdater, "UpdateListFileName", "UpdateList.txt"); }
+			set { _profile.SetValue(_SectionUpdater, "UpdateListFileName", value); }
+		}
+		
+		public static string UpdaterDirectory
+		{
+			get { return _profile.GetValue(_SectionUpdater, "UpdaterDirectory", _AppDirectory + "\\Update"); }
+			set { _profile.SetValue(_SectionUpdater, "UpdaterDirectory", value); }
+		}
+		
+		public static string UpdateIgnoreFiles
+		{
+			get { return _profile.GetValue(_SectionUpdater, "UpdateIgnoreFiles", "Config\\BELDERENConfig.env"); }
+			set { _profile.SetValue(_SectionUpdater, "UpdateIgnoreFiles", value); }
 		}
 		
 		#endregion

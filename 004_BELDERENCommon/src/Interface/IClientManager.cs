@@ -1,4 +1,3 @@
-using Log=BELDEREN.Common.Core.Logger;
 
 namespace BELDEREN.Common.Interface
 {

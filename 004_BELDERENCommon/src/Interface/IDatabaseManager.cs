@@ -1,6 +1,5 @@
 using System.Data;
 
-using Log=BELDEREN.Common.Core.Logger;
 
 namespace BELDEREN.Common.Interface
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.ToolbarForm;
 
 using BELDEREN.Common.Screen;
-using BELDEREN.Common.Localization;
 
 namespace BELDEREN.Common.Interface
 {

@@ -10,6 +10,8 @@ namespace BELDEREN.Common.Screen
 		None = 0,
 		Form = 100,
 		Popup = 200,
+		SCF = Form,
+		SCP = Popup,
 	}
 	#endregion
 }

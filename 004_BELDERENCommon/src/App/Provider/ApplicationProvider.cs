@@ -1,10 +1,8 @@
 using Conf=BELDEREN.Common.Application.Configuration;
 using DXManager=DevExpress.XtraEditors.XtraMessageBox;
-using BELDEREN.Common.Core.Manager;
 using BELDEREN.Common.Screen;
 using BELDEREN.Common.Profile;
 using System.Windows;
-using BELDEREN.Common.Service;
 
 namespace BELDEREN.Common.App.Provider
 {

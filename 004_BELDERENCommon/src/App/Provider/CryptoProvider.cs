@@ -9,30 +9,30 @@ namespace BELDEREN.Common.App.Provider
 		private class A2K
 		{
             public static string Data { get { return A + B + C + D + E + F + G + H + I + J + K; } }
-			private static string A { get { return "<KEY_PART_A>"; } }
-			private static string B { get { return "<KEY_PART_B>"; } }
-			private static string C { get { return "<KEY_PART_C>"; } }
-			private static string D { get { return "<KEY_PART_D>"; } }
-			private static string E { get { return "<KEY_PART_E>"; } }
-			private static string F { get { return "<KEY_PART_F>"; } }
-			private static string G { get { return "<KEY_PART_G>"; } }
-			private static string H { get { return "<KEY_PART_H>"; } }
-			private static string I { get { return "<KEY_PART_I>"; } }
-			private static string J { get { return "<KEY_PART_J>"; } }
-			private static string K { get { return "<KEY_PART_K>"; } }
+			private static string A { get { return "Q6qB"; } }
+			private static string B { get { return "pVd2"; } }
+			private static string C { get { return "DHL8"; } }
+			private static string D { get { return "l7tE"; } }
+			private static string E { get { return "JeaS"; } }
+			private static string F { get { return "gBWX"; } }
+			private static string G { get { return "OLuw"; } }
+			private static string H { get { return "8AKK"; } }
+			private static string I { get { return "AZOb"; } }
+			private static string J { get { return "D7Ya"; } }
+			private static string K { get { return "+YI="; } }
 		}
 
 		private class A2V
 		{
 			public static string Data { get { return A + B + C + D + E + F + G + H; } }
-			private static string A { get { return "<IV_PART_A>"; } }
-			private static string B { get { return "<IV_PART_B>"; } }
-			private static string C { get { return "<IV_PART_C>"; } }
-			private static string D { get { return "<IV_PART_D>"; } }
-			private static string E { get { return "<IV_PART_E>"; } }
-			private static string F { get { return "<IV_PART_F>"; } }
-			private static string G { get { return "<IV_PART_G>"; } }
-			private static string H { get { return "<IV_PART_H>"; } }
+			private static string A { get { return "D+6"; } }
+			private static string B { get { return "d6m"; } }
+			private static string C { get { return "VbR"; } }
+			private static string D { get { return "vkB"; } }
+			private static string E { get { return "O34"; } }
+			private static string F { get { return "JY3"; } }
+			private static string G { get { return "3k8"; } }
+			private static string H { get { return "w=="; } }
 		}
 		
 		#region Variable

@@ -1,0 +1,8 @@
+namespace BELDEREN.Common.Interface
+{
+	public interface IApplication
+	{
+		int Initialize();
+		void Execute();
+	}
+}
