@@ -12,6 +12,7 @@ using BELDEREN.Controls.Grid;
 using BELDEREN.Common.Utility;
 
 using BELDEREN.Common.Interface;
+using BELDEREN.Screen.CommonLibrary;
 
 namespace BELDEREN.Screen {
     public class SCFC_CropInfoList : SCFBase {

@@ -557,7 +557,7 @@ namespace BELDEREN.Screen
             btn엑셀.Appearance.ForeColor = System.Drawing.Color.White;
             btn엑셀.Appearance.Options.UseFont = true;
             btn엑셀.Appearance.Options.UseForeColor = true;
-            btn엑셀.ButtonColorType = Controls.BELDERENSimpleButton.ButtonColorTypeEnum.Excel;
+            btn엑셀.ButtonColorType = BELDEREN.Controls.BELDERENSimpleButton.ButtonColorTypeEnum.Excel;
             btn엑셀.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.Default;
             btn엑셀.Cursor = System.Windows.Forms.Cursors.Hand;
             btn엑셀.Location = new System.Drawing.Point(1049, 169);

@@ -98,7 +98,11 @@ namespace DevExpress.XtraEditors
 
     public class TextEdit : TextBox
     {
-        public TextEdit() { Properties = CreateProperties(); }
+        public TextEdit()
+        {
+            Properties = CreateProperties();
+            Properties.PasswordCharChanged = c => PasswordChar = c;
+        }
         protected virtual RepositoryItemTextEdit CreateProperties() { return new RepositoryItemTextEdit(); }
         public RepositoryItemTextEdit Properties { get; }
         public object StyleController { get; set; }
@@ -262,6 +266,9 @@ namespace DevExpress.XtraEditors.Repository
     {
         public MaskProperties MaskSettings { get; } = new MaskProperties();
         public bool UseMaskAsDisplayFormat { get; set; }
+        private char _passwordChar;
+        internal Action<char> PasswordCharChanged;
+        public char PasswordChar { get { return _passwordChar; } set { _passwordChar = value; PasswordCharChanged?.Invoke(value); } }
         public string NullText { get; set; } = string.Empty;
     }
 
