@@ -159,6 +159,9 @@ namespace Microsoft.Owin.Hosting
         private readonly List<Func<IOwinContext, Func<Task>, Task>> _middlewares = new List<Func<IOwinContext, Func<Task>, Task>>();
         private HttpListener _listener;
 
+        /// <summary>Raised when the server stops, so open streams can end.</summary>
+        internal event Action Stopping;
+
         public IAppBuilder Use(Func<IOwinContext, Func<Task>, Task> middleware)
         {
             _middlewares.Add(middleware);
@@ -218,7 +221,7 @@ namespace Microsoft.Owin.Hosting
 
             public void Dispose()
             {
-                Microsoft.AspNet.SignalR.HubDispatcher.CloseAll();
+                _app.Stopping?.Invoke();
                 _app._listener.Close();
             }
         }

@@ -72,7 +72,7 @@ namespace Microsoft.AspNet.SignalR
             public bool Disconnected;
         }
 
-        private static readonly ConcurrentDictionary<string, ClientConnection> _connections = new ConcurrentDictionary<string, ClientConnection>();
+        private readonly ConcurrentDictionary<string, ClientConnection> _connections = new ConcurrentDictionary<string, ClientConnection>();
         private static readonly TimeSpan _keepAlive = TimeSpan.FromSeconds(10);
         private readonly ConcurrentDictionary<string, Type> _hubs = new ConcurrentDictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
 
@@ -92,7 +92,7 @@ namespace Microsoft.AspNet.SignalR
         }
 
         /// <summary>Ends every open stream, as when the server stops.</summary>
-        public static void CloseAll()
+        public void CloseAll()
         {
             foreach (var connection in _connections.Values) connection.Aborted.TrySetResult(false);
             _connections.Clear();
@@ -242,6 +242,8 @@ namespace Owin
         public static IAppBuilder MapSignalR(this IAppBuilder app)
         {
             var dispatcher = new HubDispatcher();
+            var host = app as Microsoft.Owin.Hosting.AppBuilder;
+            if (host != null) host.Stopping += dispatcher.CloseAll;
             return app.Use(async (context, next) =>
             {
                 string path = context.Request.Path;
