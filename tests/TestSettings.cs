@@ -16,6 +16,8 @@ namespace BELDEREN.Tests
         {
             if (_applied) return;
             _applied = true;
+            // Many clients share this one test process, each holding a stream open to the server.
+            ServicePointManager.DefaultConnectionLimit = 100;
             Configuration.Initialize();
             Configuration.DB_SERVER_IP = "127.0.0.1";
             Configuration.DB_SERVER_PORT = "3306";

@@ -35,7 +35,7 @@ namespace BELDEREN.Screen {
             // Display names and codes pair up by position, and each code is what the search sends
             // as 조회구분, so keep both arrays aligned.
             string[] strDisp = { "기업명", "사업자번호", "대표자명", "담당자명" };
-            string[] strValu = { "1", "2", "3", "4"};
+            string[] strValu = { "1", "3", "4", "5"};
 
             dt = DataHelper.MakeCodeDataTable(dt, strDisp, strValu);
 

@@ -59,7 +59,7 @@ namespace BELDEREN.Screen
             // 검색조건
             System.Data.DataTable dt검색조건 = new DataTable();
             string[] pDisplayList = new string[] { "기업명", "사업자번호", "대표자명", "담당자명"};
-            string[] pValueList = new string[] { "1", "2", "3", "4" };
+            string[] pValueList = new string[] { "1", "3", "4", "5" };
             dt검색조건 = BELDEREN.Common.Utility.DataHelper.MakeCodeDataTable(dt검색조건, pDisplayList, pValueList);
             BELDEREN.Common.Utility.ComponentHelper.SetLookUpDataSource(lue검색조건, dt검색조건, "display", "value", "- 전체 -", "9");
 
