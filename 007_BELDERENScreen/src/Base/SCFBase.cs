@@ -5,5 +5,11 @@ namespace BELDEREN.Screen.CommonLibrary
     /// </summary>
     public class SCFBase : Base.SCPBase
     {
+        public SCFBase()
+        {
+            // The SCF designers place their buttons at the top of the screen (y = 3), so the strip goes there.
+            Controls["pnlBottom"].Dock = System.Windows.Forms.DockStyle.Top;
+            WindowState = System.Windows.Forms.FormWindowState.Maximized;
+        }
     }
 }

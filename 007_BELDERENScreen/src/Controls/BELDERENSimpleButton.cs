@@ -50,6 +50,15 @@ namespace BELDEREN.Controls
             }
         }
 
+        /// <summary>
+        /// Paints the face in its colour and the text centred on it.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            e.Graphics.Clear(Enabled ? BackColor : ControlPaint.Light(BackColor));
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
