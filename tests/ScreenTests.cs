@@ -125,12 +125,12 @@ namespace BELDEREN.Tests
             text.Text = name;
             Click(screen, "btn조회");
             Assert.Equal("총 1건", Field<DevExpress.XtraLayout.SimpleLabelItem>(screen, "slb총건수").Text);
-            Assert.Equal("123-45-67891", grid.Grid.Rows[0].Cells["사업자번호"].Value);
+            Assert.Equal("123-45-67891", grid.Grid.Rows[0].Cells["사업자번호"].FormattedValue);
 
             field.ItemIndex = 2;
             text.Text = "1234567891";
             Click(screen, "btn조회");
-            Assert.Contains(name, Enumerable.Range(0, grid.Grid.Rows.Count).Select(i => (string)grid.Grid.Rows[i].Cells["기업명"].Value));
+            Assert.Contains(name, Enumerable.Range(0, grid.Grid.Rows.Count).Select(i => (string)grid.Grid.Rows[i].Cells["기업명"].FormattedValue));
 
             field.ItemIndex = 0;
             Click(screen, "btn조회");
@@ -344,8 +344,8 @@ namespace BELDEREN.Tests
             Click(screen, "btn조회");
             Assert.Equal("총 1건", Field<DevExpress.XtraLayout.SimpleLabelItem>(screen, "slb총건수").Text);
             var grid = Field<BELDERENGeneralGrid>(screen, "belderenGeneralGrid1");
-            Assert.Equal("종료", grid.Grid.Rows[0].Cells["운영상태"].Value);
-            Assert.Equal("2024-06-10", grid.Grid.Rows[0].Cells["운영시작일"].Value);
+            Assert.Equal("종료", grid.Grid.Rows[0].Cells["운영상태"].FormattedValue);
+            Assert.Equal("2024-06-10", grid.Grid.Rows[0].Cells["운영시작일"].FormattedValue);
 
             os.EditValue = "01";
             Click(screen, "btn조회");

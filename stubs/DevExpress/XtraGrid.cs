@@ -33,6 +33,7 @@ namespace DevExpress.XtraGrid
                 RowHeadersWidth = 30,
             };
             Grid.CellClick += Grid_CellClick;
+            Grid.CellFormatting += Grid_CellFormatting;
             Controls.Add(Grid);
         }
 
@@ -78,7 +79,16 @@ namespace DevExpress.XtraGrid
             var table = Table;
             if (table == null || columns.Count == 0) return;
             foreach (DataRow row in table.Rows)
-                Grid.Rows.Add(columns.Select(c => (object)c.GetDisplayText(row)).ToArray());
+                Grid.Rows.Add(columns.Select(c => row.Table.Columns.Contains(c.FieldName) ? row[c.FieldName] : null).ToArray());
+        }
+
+        /// <summary>Cells show their display text when painted, so a format set after DataSource applies too.</summary>
+        private void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            var view = MainView as GridView;
+            if (view == null || Table == null || e.RowIndex < 0 || e.RowIndex >= Table.Rows.Count || e.ColumnIndex < 0) return;
+            e.Value = view.VisibleColumns[e.ColumnIndex].GetDisplayText(Table.Rows[e.RowIndex]);
+            e.FormattingApplied = true;
         }
 
         private void Grid_CellClick(object sender, DataGridViewCellEventArgs e)
