@@ -17,13 +17,6 @@ namespace BELDEREN.Tests
             return dbm;
         }
 
-        private static GeneralDictionary Params(params string[] pairs)
-        {
-            var gd = new GeneralDictionary();
-            for (int i = 0; i < pairs.Length; i += 2) gd.Add(pairs[i], pairs[i + 1]);
-            return gd;
-        }
-
         private static DataTable Run(DatabaseManager dbm, string service, GeneralDictionary gd)
         {
             Assert.True(dbm.Execute(service, gd, out DataTable dt) == 0, dbm.LastErrorMessage);
@@ -32,9 +25,9 @@ namespace BELDEREN.Tests
 
         private static string SaveCrop(DatabaseManager dbm, string name)
         {
-            Run(dbm, "DB고객정보저장", Params("cropSeq", "", "contractId", "C-" + name, "cropName", name, "saupNo", "1234567891",
+            Run(dbm, "DB고객정보저장", NetTests.Body("cropSeq", "", "contractId", "C-" + name, "cropName", name, "saupNo", "1234567891",
                 "ceoName", "대표" + name, "managerName", "담당" + name, "managerCell", "01012345678", "status", "Y"));
-            DataTable list = Run(dbm, "DB고객정보목록조회", Params("조회구분", "1", "조회문구", name));
+            DataTable list = Run(dbm, "DB고객정보목록조회", NetTests.Body("조회구분", "1", "조회문구", name));
             Assert.Equal(1, list.Rows.Count);
             return list.Rows[0]["crop_seq"].ToString();
         }
@@ -42,7 +35,7 @@ namespace BELDEREN.Tests
         [Fact]
         public void CommonCodeLookupGivesTheSeededRows()
         {
-            DataTable dt = Run(Manager(), "DB공통코드조회", Params("코드구분", "INSTY"));
+            DataTable dt = Run(Manager(), "DB공통코드조회", NetTests.Body("코드구분", "INSTY"));
             Assert.True(dt.Rows.Count >= 1);
             Assert.Equal("INSTY", dt.Rows[0]["code_kind"]);
             Assert.True(dt.Columns.Contains("code_desc"));
@@ -55,11 +48,11 @@ namespace BELDEREN.Tests
             string name = "DB고객" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string seq = SaveCrop(dbm, name);
 
-            Run(dbm, "DB고객정보저장", Params("cropSeq", seq, "contractId", "C-" + name, "cropName", name, "ceoName", "새대표", "status", "N"));
-            DataTable one = Run(dbm, "DB고객정보조회", Params("고객순번", seq));
+            Run(dbm, "DB고객정보저장", NetTests.Body("cropSeq", seq, "contractId", "C-" + name, "cropName", name, "ceoName", "새대표", "status", "N"));
+            DataTable one = Run(dbm, "DB고객정보조회", NetTests.Body("고객순번", seq));
             Assert.Equal("새대표", one.Rows[0]["ceo_name"]);
             Assert.Equal("N", one.Rows[0]["status"]);
-            Assert.Equal(1, Run(dbm, "DB고객정보목록조회", Params("조회구분", "1", "조회문구", name)).Rows.Count);
+            Assert.Equal(1, Run(dbm, "DB고객정보목록조회", NetTests.Body("조회구분", "1", "조회문구", name)).Rows.Count);
         }
 
         [Theory]
@@ -73,12 +66,12 @@ namespace BELDEREN.Tests
             var dbm = Manager();
             string name = "검색" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string seq = SaveCrop(dbm, name);
-            string value = Run(dbm, "DB고객정보조회", Params("고객순번", seq)).Rows[0][column].ToString();
+            string value = Run(dbm, "DB고객정보조회", NetTests.Body("고객순번", seq)).Rows[0][column].ToString();
 
-            DataTable found = Run(dbm, "DB고객정보목록조회", Params("조회구분", field, "조회문구", value));
+            DataTable found = Run(dbm, "DB고객정보목록조회", NetTests.Body("조회구분", field, "조회문구", value));
             Assert.Contains(seq, DataHelperRows(found, "crop_seq"));
             Assert.All(DataHelperRows(found, column), v => Assert.Contains(value, v));
-            Assert.True(Run(dbm, "DB고객정보목록조회", Params("조회구분", "9")).Rows.Count >= found.Rows.Count);
+            Assert.True(Run(dbm, "DB고객정보목록조회", NetTests.Body("조회구분", "9")).Rows.Count >= found.Rows.Count);
         }
 
         private static string[] DataHelperRows(DataTable dt, string column)
@@ -95,26 +88,26 @@ namespace BELDEREN.Tests
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
             string seq = SaveCrop(dbm, "인스턴스고객" + tag);
             string name = "inst-" + tag;
-            Run(dbm, "DB인스턴스정보저장", Params("cropSeq", seq, "instCode", "", "instName", name, "instOs", "02", "instDb", "02",
+            Run(dbm, "DB인스턴스정보저장", NetTests.Body("cropSeq", seq, "instCode", "", "instName", name, "instOs", "02", "instDb", "02",
                 "instType", "01", "instSubnet", "01", "instIpaddrOut", "10.1.2.3", "instStatus", "01", "instStartDate", "20240115"));
-            Assert.Equal("1", Run(dbm, "DB인스턴스갯수조회", Params("고객순번", seq)).Rows[0]["instance_cnt"].ToString());
+            Assert.Equal("1", Run(dbm, "DB인스턴스갯수조회", NetTests.Body("고객순번", seq)).Rows[0]["instance_cnt"].ToString());
 
-            DataTable list = Run(dbm, "DB인스턴스정보목록조회", Params("조회구분", "1", "조회문구", "인스턴스고객" + tag, "instOs", "02",
+            DataTable list = Run(dbm, "DB인스턴스정보목록조회", NetTests.Body("조회구분", "1", "조회문구", "인스턴스고객" + tag, "instOs", "02",
                 "instStartDateFrom", "20240101", "instStartDateTo", "20240131"));
             Assert.Equal(1, list.Rows.Count);
             string code = list.Rows[0]["inst_code"].ToString();
-            Assert.Equal(0, Run(dbm, "DB인스턴스정보목록조회", Params("조회구분", "9", "instName", name, "instStartDateFrom", "20240201")).Rows.Count);
-            Assert.Equal(0, Run(dbm, "DB인스턴스정보목록조회", Params("조회구분", "9", "instName", name, "instDb", "03")).Rows.Count);
-            Assert.Equal(1, Run(dbm, "DB인스턴스정보목록조회", Params("조회구분", "9", "instIpaddr", "10.1.2", "instName", name, "instStatus", "01")).Rows.Count);
+            Assert.Equal(0, Run(dbm, "DB인스턴스정보목록조회", NetTests.Body("조회구분", "9", "instName", name, "instStartDateFrom", "20240201")).Rows.Count);
+            Assert.Equal(0, Run(dbm, "DB인스턴스정보목록조회", NetTests.Body("조회구분", "9", "instName", name, "instDb", "03")).Rows.Count);
+            Assert.Equal(1, Run(dbm, "DB인스턴스정보목록조회", NetTests.Body("조회구분", "9", "instIpaddr", "10.1.2", "instName", name, "instStatus", "01")).Rows.Count);
 
-            Run(dbm, "DB인스턴스정보저장", Params("cropSeq", seq, "instCode", code, "instName", name, "instStatus", "02", "instEtc", "수정"));
-            DataTable one = Run(dbm, "DB인스턴스정보조회", Params("인스턴스순번", code));
+            Run(dbm, "DB인스턴스정보저장", NetTests.Body("cropSeq", seq, "instCode", code, "instName", name, "instStatus", "02", "instEtc", "수정"));
+            DataTable one = Run(dbm, "DB인스턴스정보조회", NetTests.Body("인스턴스순번", code));
             Assert.Equal("02", one.Rows[0]["inst_status"]);
             Assert.Equal("수정", one.Rows[0]["inst_etc"]);
             Assert.Equal("인스턴스고객" + tag, one.Rows[0]["crop_name"]);
 
-            Assert.Equal("0", Run(dbm, "DB인스턴스명중복체크", Params("인스턴스순번", code, "인스턴스명", name)).Rows[0]["inst_count"].ToString());
-            Assert.Equal("1", Run(dbm, "DB인스턴스명중복체크", Params("인스턴스순번", "0", "인스턴스명", name)).Rows[0]["inst_count"].ToString());
+            Assert.Equal("0", Run(dbm, "DB인스턴스명중복체크", NetTests.Body("인스턴스순번", code, "인스턴스명", name)).Rows[0]["inst_count"].ToString());
+            Assert.Equal("1", Run(dbm, "DB인스턴스명중복체크", NetTests.Body("인스턴스순번", "0", "인스턴스명", name)).Rows[0]["inst_count"].ToString());
         }
 
         [Fact]
@@ -126,7 +119,7 @@ namespace BELDEREN.Tests
             Assert.Contains("정의되지 않은 서비스", dbm.LastErrorMessage);
             Assert.Equal(-5, dbm.Execute("DB공통코드조회", new GeneralDictionary(), out dt));
             Assert.Contains("[코드구분]", dbm.LastErrorMessage);
-            Assert.Equal(-5, dbm.Execute("DB고객정보목록조회", Params("조회구분", "7"), out dt));
+            Assert.Equal(-5, dbm.Execute("DB고객정보목록조회", NetTests.Body("조회구분", "7"), out dt));
             Assert.Contains("필수입력 항목 오류", dbm.LastErrorMessage);
 
             string database = Configuration.DB_DATABASE_NAME;
@@ -134,7 +127,7 @@ namespace BELDEREN.Tests
             var broken = new DatabaseManager();
             broken.Initialize();
             Configuration.DB_DATABASE_NAME = database;
-            Assert.Equal(-5, broken.Execute("DB공통코드조회", Params("코드구분", "INSTY"), out dt));
+            Assert.Equal(-5, broken.Execute("DB공통코드조회", NetTests.Body("코드구분", "INSTY"), out dt));
             Assert.Contains("데이터베이스 조회 중 오류", broken.LastErrorMessage);
             Assert.Null(dt);
         }

@@ -146,21 +146,23 @@ namespace BELDEREN.Tests
             new UiDriver().On<SCPC_CropInfo>(info => { opened = Field<TextEdit>(info, "txt기업명").Text; info.Close(); }).Run(() => Click(screen, "btn등록"));
             Assert.Equal("", opened);
 
-            string file = Path.Combine(Path.GetTempPath(), "crop" + Guid.NewGuid().ToString("N") + ".xlsx");
-            new UiDriver().On<Form>(dialog => SaveAs(dialog, file)).Run(() => ClickExcel(screen));
-            var rows = MiniExcelLibs.MiniExcel.Query(file, useHeaderRow: true).Cast<System.Collections.Generic.IDictionary<string, object>>().ToList();
-            Assert.Equal(name, rows.Single()["기업명"]);
+            Assert.Equal(name, Export(screen).Single()["기업명"]);
             scm.MainForm.Close();
         }
 
         /// <summary>
-        /// Presses 엑셀. After saving, the screen opens the file with Process.Start, which Mono
-        /// refuses for a document ("Access denied"); the saved file is what is checked.
+        /// Presses 엑셀 and reads back the saved rows. After saving, the screen opens the file with
+        /// Process.Start, which Mono refuses for a document ("Access denied").
         /// </summary>
-        private static void ClickExcel(Form screen)
+        private static System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>> Export(Form screen)
         {
-            try { Click(screen, "btn엑셀"); }
-            catch (System.ComponentModel.Win32Exception) { }
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            new UiDriver().On<Form>(dialog => SaveAs(dialog, file)).Run(() =>
+            {
+                try { Click(screen, "btn엑셀"); }
+                catch (System.ComponentModel.Win32Exception) { }
+            });
+            return MiniExcelLibs.MiniExcel.Query(file, useHeaderRow: true).Cast<System.Collections.Generic.IDictionary<string, object>>().ToList();
         }
 
         /// <summary>Types the file name into the save dialog and presses its save button.</summary>
@@ -359,10 +361,7 @@ namespace BELDEREN.Tests
             new UiDriver().On<SCPI_InstanceInfo>(info => { opened = Field<TextEdit>(info, "txt인스턴스명").Text; info.Close(); }).Run(() => Click(screen, "btn등록"));
             Assert.Equal("", opened);
 
-            string file = Path.Combine(Path.GetTempPath(), "inst" + Guid.NewGuid().ToString("N") + ".xlsx");
-            new UiDriver().On<Form>(dialog => SaveAs(dialog, file)).Run(() => ClickExcel(screen));
-            var rows = MiniExcelLibs.MiniExcel.Query(file, useHeaderRow: true).Cast<System.Collections.Generic.IDictionary<string, object>>().ToList();
-            Assert.Equal(name, rows.Single()["인스턴스명"]);
+            Assert.Equal(name, Export(screen).Single()["인스턴스명"]);
             scm.MainForm.Close();
         }
 
