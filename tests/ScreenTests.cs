@@ -365,6 +365,17 @@ namespace BELDEREN.Tests
             scm.MainForm.Close();
         }
 
+        /// <summary>The server starts on its own thread: true once the check passes, within five seconds.</summary>
+        private static bool Eventually(Func<bool> check)
+        {
+            for (int i = 0; i < 50; i++)
+            {
+                if (check()) return true;
+                System.Threading.Thread.Sleep(100);
+            }
+            return false;
+        }
+
         [Fact]
         public void ServerWindowLogsStartsStopsAndConfigures()
         {
@@ -377,7 +388,7 @@ namespace BELDEREN.Tests
                 string log = null;
                 var ui = new UiDriver().On<ServerMainForm>(main =>
                 {
-                    Assert.True(new ClientManager().TestConnection("127.0.0.1", Configuration.SignalRPort));
+                    Assert.True(Eventually(() => new ClientManager().TestConnection("127.0.0.1", Configuration.SignalRPort)));
                     var menu = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single().DropDownItems.Cast<ToolStripItem>().ToDictionary(i => i.Text);
                     menu["서버중지"].PerformClick();
                     Assert.False(new ClientManager().TestConnection("127.0.0.1", Configuration.SignalRPort));
