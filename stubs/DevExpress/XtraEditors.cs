@@ -56,8 +56,6 @@ namespace DevExpress.XtraEditors
 
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text) { return Show(null, text, string.Empty, MessageBoxButtons.OK); }
-        public static DialogResult Show(string text, string caption) { return Show(null, text, caption, MessageBoxButtons.OK); }
         public static DialogResult Show(IWin32Window owner, string text, string caption) { return Show(owner, text, caption, MessageBoxButtons.OK); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return Show(null, text, caption, buttons); }
 
@@ -120,12 +118,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItemTextEdit CreateProperties() { return new RepositoryItemDateEdit(); }
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
 
-        public DateTime DateTime
-        {
-            get { return EditValue is DateTime d ? d : DateTime.MinValue; }
-            set { EditValue = value; }
-        }
-
         public override object EditValue
         {
             get
@@ -185,20 +177,12 @@ namespace DevExpress.XtraEditors
                     SelectedIndex = index;
                     _filling = false;
                 }
-                OnEditValueChanged(EventArgs.Empty);
             }
         }
 
-        public event EventHandler EditValueChanged;
-        protected virtual void OnEditValueChanged(EventArgs e) { EditValueChanged?.Invoke(this, e); }
-
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
-            if (!_filling)
-            {
-                _editValue = Properties.GetRowValue(SelectedIndex);
-                OnEditValueChanged(EventArgs.Empty);
-            }
+            if (!_filling) _editValue = Properties.GetRowValue(SelectedIndex);
             base.OnSelectedIndexChanged(e);
         }
 
@@ -259,7 +243,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         private readonly System.Collections.Generic.Dictionary<string, object> _values = new System.Collections.Generic.Dictionary<string, object>();
         public void Set(string name, object value) { _values[name] = value; }
-        public object Get(string name) { object v; return _values.TryGetValue(name, out v) ? v : null; }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem

@@ -73,7 +73,6 @@ namespace DevExpress.XtraGrid
                 gridColumn.Name = column.FieldName;
                 gridColumn.HeaderText = column.Caption;
                 gridColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
-                if (column.Width > 0) gridColumn.Width = column.Width;
                 Grid.Columns.Add(gridColumn);
             }
             var table = Table;
@@ -112,11 +111,9 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get; set; }
         public bool Visible { get; set; }
         public int VisibleIndex { get; set; } = -1;
-        public int Width { get; set; }
         public RepositoryItem ColumnEdit { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
 
         /// <summary>The text a cell shows: a lookup's display text, or the value through DisplayFormat.</summary>
