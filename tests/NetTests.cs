@@ -217,6 +217,12 @@ namespace BELDEREN.Tests
                 Assert.Equal("application/octet-stream", response.Content.Headers.ContentType.MediaType);
                 Assert.Equal(HttpStatusCode.NotFound, http.GetAsync("http://127.0.0.1:" + _server.Port + "/missing.txt").Result.StatusCode);
 
+                File.WriteAllText(root + "index.html", "<p>home</p>");
+                response = http.GetAsync("http://127.0.0.1:" + _server.Port + "/").Result;
+                Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+                Assert.Equal("text/html", response.Content.Headers.ContentType.MediaType);
+                Assert.Equal("<p>home</p>", response.Content.ReadAsStringAsync().Result);
+
                 response = http.GetAsync("http://127.0.0.1:" + _server.Port + "/api/x").Result;
                 Assert.Equal(HttpStatusCode.NotFound, response.StatusCode);
                 Assert.Contains("No HTTP resource was found", response.Content.ReadAsStringAsync().Result);
