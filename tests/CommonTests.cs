@@ -169,6 +169,12 @@ namespace BELDEREN.Tests
             Assert.Equal(1, Validation.VerifyTable(rules, dt, out DataTable ok, out DataTable bad, true));
             Assert.Equal("0101234", ok.Rows[0]["tel"]);
             Assert.Equal("abc", bad.Rows[0]["tel"]);
+            // Rows added in code and never accepted: Delete takes a failing one out at once.
+            var added = dt.Clone();
+            added.Rows.Add("abc");
+            added.Rows.Add("010-1");
+            Assert.Equal(1, Validation.VerifyTable(rules, added, out ok, out bad, true));
+            Assert.Equal("0101", ok.Rows[0]["tel"]);
             Assert.Equal(-1, Validation.VerifyTable(null, dt, out DataTable marked, false));
         }
 

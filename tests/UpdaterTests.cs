@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Data;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using BELDEREN.Common.Application;
 using BELDEREN.Common.Updater;
 using RENSANEX.Crypto.Utility;
@@ -130,6 +133,37 @@ namespace BELDEREN.Tests
             Assert.True(completed.Single().IsCanceled);
             Assert.True(File.Exists(_local + "/one.txt"));
             Assert.False(File.Exists(_local + "/two.txt"));
+        }
+
+        [Fact]
+        public void UpdaterWindowChangesItsGridOnlyOnItsOwnThread()
+        {
+            // The window reads the list from UpdateUri (the test server's WebRoot) into its own folder.
+            Publish("window.txt", "window");
+            File.WriteAllText(Configuration.AppDirectory + "/WebRoot/UpdateList.txt", HashUtility.SHA256(Path.Combine(_remote, "window.txt")) + "  " + _folder + "/window.txt\n");
+            int offThread = 0;
+            var ui = new System.Threading.Thread(() =>
+            {
+                var window = new BELDEREN.Updater.BELDERENUpdater(new string[0]);
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                var grid = (Control)typeof(BELDEREN.Updater.BELDERENUpdater).GetField("dvUpdateList", flags).GetValue(window);
+                var table = (DataTable)typeof(BELDEREN.Updater.BELDERENUpdater).GetField("_dtUpdateList", flags).GetValue(window);
+                table.ColumnChanged += (s, e) => { if (grid.InvokeRequired) offThread++; };
+                Application.Run(window);
+            }) { IsBackground = true };
+            ui.SetApartmentState(System.Threading.ApartmentState.STA);
+            ui.Start();
+            try
+            {
+                Assert.True(ui.Join(60000));
+                Assert.Equal("window", File.ReadAllText(Configuration.AppDirectory + "/" + _folder + "/window.txt"));
+                Assert.Equal(0, offThread);
+            }
+            finally
+            {
+                File.Delete(Configuration.AppDirectory + "/WebRoot/UpdateList.txt");
+                if (Directory.Exists(Configuration.AppDirectory + "/" + _folder)) Directory.Delete(Configuration.AppDirectory + "/" + _folder, true);
+            }
         }
 
         [Fact]

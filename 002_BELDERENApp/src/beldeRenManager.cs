@@ -75,7 +75,7 @@ namespace BELDEREN.App
 
                 var oApp = new BELDERENApplicationProvider();
 
-                oApp.Initialize();
+                if (oApp.Initialize() < 0) return;
 
                 oApp.Execute();
             }

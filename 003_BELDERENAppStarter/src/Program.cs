@@ -66,8 +66,12 @@ namespace BELDEREN.App.Starter
                 }
                     
 
-                if (bIsRunning)
-                    KillToUpdate();
+                if (bIsRunning && KillToUpdate() < 0)
+                {
+                    MessageBox.Show("i-Server Manager가 실행 중 입니다. 종료 후 실행하여 주십시오.", "i-Server Manager 업데이트");
+
+                    return;
+                }
             }
 
             string codeBase = Assembly.GetEntryAssembly().CodeBase;
@@ -179,6 +183,7 @@ namespace BELDEREN.App.Starter
 
             Thread.Sleep(1000);
 
+            int nRet = 0;
             try
             {
                 foreach (string szProcess in _arKillProcessName)
@@ -186,7 +191,17 @@ namespace BELDEREN.App.Starter
                     Process[] arProcess = Process.GetProcessesByName(szProcess);
                     foreach (Process proc in arProcess)
                     {
-                        proc.Kill();
+                        // A process that fails to die does not stop the pass; one that has
+                        // exited by itself meanwhile is not a failure.
+                        try
+                        {
+                            proc.Kill();
+                        }
+                        catch (Exception ex)
+                        {
+                            Trace.WriteLine(ex.ToString());
+                            if (!proc.HasExited) nRet = -1;
+                        }
                     }
                 }
 
@@ -197,7 +212,7 @@ namespace BELDEREN.App.Starter
                 return -1;
             }
 
-            return 0;
+            return nRet;
         }
     }
 }

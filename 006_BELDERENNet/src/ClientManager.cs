@@ -114,16 +114,17 @@ namespace BELDEREN.Net
                         }
                         _SignalClient.LocalIp = sClientIP;
 
-                        _SignalClient.Connect();
+                        if (_SignalClient.Connect() == false) throw new Exception(_SignalClient.LastErrorMessage);
                     }
                     else if (_SignalClient.State== Microsoft.AspNet.SignalR.Client.ConnectionState.Disconnected)
                     {
-                        _SignalClient.Connect();
+                        if (_SignalClient.Connect() == false) throw new Exception(_SignalClient.LastErrorMessage);
                     }
                 }
                 catch (Exception ex)
                 {
                     this.LastErrorMessage = ex.ToString();
+                    throw;
                 }
                 return _SignalClient;
             }

@@ -90,7 +90,7 @@ namespace BELDEREN.Net
                 if (TServer == null) return;
                 if (TServer.IsAlive == false) return;
 
-                webApp.Dispose();
+                if (webApp != null) webApp.Dispose();
 
 
                 TServer.Abort();

@@ -247,7 +247,11 @@ namespace BELDEREN.Screen
 
                 // The screen's Initialize runs after all fields are bound, because it may use
                 // them.
-                if (sb.Initialize() < 0) return -1;
+                if (sb.Initialize() < 0)
+                {
+                    sb.Dispose();
+                    return -1;
+                }
 
                 #region Screen Mode Check
                 // Each SCF code may have only one open instance. A match among the MDI children or
@@ -323,6 +327,8 @@ namespace BELDEREN.Screen
             }
             catch (Exception ex)
             {
+                // A screen created here that never came up is released.
+                if (sb != null && !sb.Visible) sb.Dispose();
                 ShowMessageBox(string.Concat("화면로드중 오류가 발생했습니다.", "\n", ex.ToString()));
                 return -999;
             }

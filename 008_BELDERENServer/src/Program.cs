@@ -42,7 +42,7 @@ namespace BELDEREN.Server
                 Application.SetCompatibleTextRenderingDefault(false);
 
                 BELDERENServerProvider _pAp = new BELDERENServerProvider();
-                _pAp.Initialize();
+                if (_pAp.Initialize() < 0) return;
                 _pAp.Execute();
             }
             catch(Exception e)

@@ -93,6 +93,7 @@ namespace System.Data.SqlClient
         }
 
         public SqlParameterCollection Parameters { get; }
+        public int CommandTimeout { get { return Inner.CommandTimeout; } set { Inner.CommandTimeout = value; } }
         public int ExecuteNonQuery() { return Inner.ExecuteNonQuery(); }
         public void Dispose() { Inner.Dispose(); }
     }

@@ -88,8 +88,7 @@ namespace BELDEREN.Common.Crypto
 		private byte[] InternalSetKey(string sKey, int nKeySize)
 		{
 			byte[] Keys = new byte[nKeySize];
-			sKey = sKey.PadRight(nKeySize, ' ').Substring(0, nKeySize);
-			Encoding.UTF8.GetBytes(sKey, 0, sKey.Length, Keys, 0);
+			Array.Copy(Encoding.UTF8.GetBytes(sKey.PadRight(nKeySize, ' ')), Keys, nKeySize);
 			return Keys;
 		}
 		

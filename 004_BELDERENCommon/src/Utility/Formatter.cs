@@ -7,7 +7,7 @@ namespace BELDEREN.Common.Utility
     public class Formatter
     {
         /// <summary>
-        /// One instance shared by every call. Currency overwrites its symbol before each format.
+        /// One instance shared by every call. Currency formats with a copy that carries its symbol.
         /// Built with useUserOverride false, so Windows regional settings don't change the
         /// separators.
         /// </summary>
@@ -231,9 +231,10 @@ namespace BELDEREN.Common.Utility
             if (nDecimal < 0) nDecimal = 0;
             string szFormat = nDecimal.ToString();
 
-            _niCurrency.CurrencySymbol = szCurrencySymbol;
+            System.Globalization.NumberFormatInfo niCurrency = (System.Globalization.NumberFormatInfo)_niCurrency.Clone();
+            niCurrency.CurrencySymbol = szCurrencySymbol;
 
-            return string.Format(_niCurrency, "{0:C" + szFormat + "}", d);
+            return string.Format(niCurrency, "{0:C" + szFormat + "}", d);
         }
         public static string Currency(string szIn, int nDecimal)
         {

@@ -29,12 +29,15 @@ namespace BELDEREN.Common.Utility
                 {
                     if (osVersion.Version.Major >= 5)
                     {
-                        searcher = new ManagementObjectSearcher(new SelectQuery("select * from Win32_ComputerSystem"));
-                        foreach (ManagementObject mo in searcher.Get())
+                        using (searcher = new ManagementObjectSearcher(new SelectQuery("select * from Win32_ComputerSystem")))
+                        using (ManagementObjectCollection moc = searcher.Get())
                         {
-                            // Win32_ComputerSystem normally yields one instance, so this keeps the
-                            // SystemType of the last one enumerated.
-                            computerType = mo["SystemType"];
+                            foreach (ManagementObject mo in moc)
+                            {
+                                // Win32_ComputerSystem normally yields one instance, so this keeps
+                                // the SystemType of the last one enumerated.
+                                using (mo) computerType = mo["SystemType"];
+                            }
                         }
 
                         // The match is a prefix test at index 0, so "x64-based PC" counts and

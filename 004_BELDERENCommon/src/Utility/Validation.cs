@@ -70,9 +70,9 @@ namespace BELDEREN.Common.Utility
         /// <returns>성공시 true, 십진수가 아닐 경우 false</returns>
         static public bool IsDecimal(string szIn)
         {
-            // "[.]*" allows any number of dots, so "1..2" and "12." match, while ".5" does not
+            // "[.]?" allows at most one dot, so "12." matches and "1..2" does not, nor does ".5"
             // because a digit must come first.
-            return Regex.IsMatch(szIn, @"^[+-]?[0-9]+[.]*[0-9]*$");
+            return Regex.IsMatch(szIn, @"^[+-]?[0-9]+[.]?[0-9]*$");
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace BELDEREN.Common.Utility
         /// <returns>성공시 true, 실패시 false</returns>
         static public bool IsValidIPv4(string szIn)
         {
-            return Regex.IsMatch(szIn, @"^[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}$");
+            return Regex.IsMatch(szIn, @"^((25[0-5]|2[0-4][0-9]|[01]?[0-9]{1,2})\.){3}(25[0-5]|2[0-4][0-9]|[01]?[0-9]{1,2})$");
         }
 
         /// <summary>
@@ -290,8 +290,9 @@ namespace BELDEREN.Common.Utility
             }
 
             // Rows are taken from the copy, so dtOrg is never modified. Failing rows are removed
-            // from the copy by Delete and only leave it at AcceptChanges.
-            foreach (DataRow row in dtSuccess.Rows)
+            // from the copy by Delete, which drops an Added row at once, so the loop walks a
+            // snapshot of the rows.
+            foreach (DataRow row in dtSuccess.Select())
             {
                 foreach (string key in colVerifyOption.Keys)
                 {
@@ -304,9 +305,8 @@ namespace BELDEREN.Common.Utility
 
                     try
                     {
-                        // An exception here, such as a missing column, is only traced and that
-                        // rule is skipped, so a row with no readable keyed columns counts as
-                        // valid.
+                        // An exception here, such as a missing column, fails the row in the
+                        // catch below.
                         string szData = row[key].ToString();
 
                         if (bTrim)
@@ -340,6 +340,10 @@ namespace BELDEREN.Common.Utility
                     catch (Exception ex)
                     {
                         Trace.WriteLine(ex.ToString());
+                        dtError.ImportRow(row);
+                        row.Delete();
+                        nErrCount++;
+                        break;
                     }
                 }
             }
@@ -437,6 +441,10 @@ namespace BELDEREN.Common.Utility
                     catch (Exception ex)
                     {
                         Trace.WriteLine(ex.ToString());
+                        row["@ERROR_YN"] = "Y";
+                        row["@ERROR_COLUMN_NM"] = key;
+                        nErrCount++;
+                        break;
                     }
                 }
             }
@@ -647,9 +655,8 @@ namespace BELDEREN.Common.Utility
 
                 if (!string.IsNullOrEmpty(szRegexMatch))
                 {
-                    // Multiline lets "^" and "$" match at line breaks, so a pattern anchored with
-                    // them can accept a multi-line value if only one line fits.
-                    _regexMatch = new Regex(szRegexMatch, RegexOptions.Multiline);
+                    // Without Multiline, "^" and "$" anchor at the ends of the whole value.
+                    _regexMatch = new Regex(szRegexMatch);
                 }
             }
 

@@ -213,6 +213,7 @@ namespace BELDEREN.Database.Service
                 {
                     sqlCon.Open();
                     SqlCommand sqlCmd = new SqlCommand(szQuery, sqlCon);
+                    sqlCmd.CommandTimeout = DbCommandTimeout;
 
                     // Each key must already be a full SQL parameter name with "@", and every value
                     // is sent as a string, so the server converts it to the column type.
@@ -258,6 +259,7 @@ namespace BELDEREN.Database.Service
                 {
                     sqlCon.Open();
                     SqlCommand sqlCmd = new SqlCommand(szQuery, sqlCon);
+                    sqlCmd.CommandTimeout = DbCommandTimeout;
                     foreach (string szKey in gdParam.Keys)
                     {
                         sqlCmd.Parameters.AddWithValue(szKey, gdParam.ValueString(szKey));

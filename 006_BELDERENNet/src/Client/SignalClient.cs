@@ -90,11 +90,12 @@ namespace BELDEREN.Net.Client
         /// </summary>
         public bool TestConnect(string sServerIP, string sServerPort)
         {
+            HubConnection tmpConn = null;
             try
             {
                 var ClientInfo = new Dictionary<string, string>();
                 ClientInfo.Add("ClientIP", "0.0.0.0");
-                HubConnection tmpConn = new HubConnection("http://" + sServerIP + ":" + sServerPort, ClientInfo);
+                tmpConn = new HubConnection("http://" + sServerIP + ":" + sServerPort, ClientInfo);
                 IHubProxy _Proxy = tmpConn.CreateHubProxy("BELDEREN_HUB");
                 // Wait blocks the calling thread until the handshake finishes or fails; failures
                 // surface as an AggregateException caught below.
@@ -106,6 +107,7 @@ namespace BELDEREN.Net.Client
             }
             catch (Exception ex)
             {
+                if (tmpConn != null) tmpConn.Stop(TimeSpan.FromMilliseconds(5000));
                 this.LastErrorMessage = ex.ToString();
                 return false;
             }
@@ -266,15 +268,16 @@ namespace BELDEREN.Net.Client
         }
 
         /// <summary>
-        /// Any reported error drops the whole connection; a later Connect is needed to recover.
+        /// Any reported error stops the connection. The connection and proxy stay in place for a
+        /// running start attempt or call; a retry or a later Connect starts again.
         /// </summary>
         private void connection_Error(Exception obj)
         {
             try
             {
-                if (obj != null)
+                if (obj != null && _connection != null)
                 {
-                    CloseConnection(TimeSpan.FromMilliseconds(5000));
+                    _connection.Stop(TimeSpan.FromMilliseconds(5000));
                 }
             }
             catch (Exception ex)

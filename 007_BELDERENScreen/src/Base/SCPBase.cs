@@ -57,7 +57,12 @@ namespace BELDEREN.Screen.Base
         public BindingList<BELDERENSimpleButton> ButtonCollection
         {
             get { return buttonCollection; }
-            set { buttonCollection = value; }
+            set
+            {
+                buttonCollection.ListChanged -= AMSButtonCollection_ListChanged;
+                buttonCollection = value;
+                buttonCollection.ListChanged += AMSButtonCollection_ListChanged;
+            }
         }
 
         private void AMSButtonCollection_ListChanged(object sender, ListChangedEventArgs e)
@@ -132,8 +137,8 @@ namespace BELDEREN.Screen.Base
             int totalwidthvisible = 0;
             foreach (Control objControl in pnlBottom.Controls)
             {
-                // This is an exact type match, so subclasses of the button type are not counted.
-                if (objControl.GetType() == typeof(BELDERENSimpleButton))
+                // Subclasses of the button type count too, since the loop below places them.
+                if (objControl is BELDERENSimpleButton)
                 {
                     if (objControl.Visible)
                         totalwidthvisible += objControl.Width + iBtnLeftMargin;

@@ -114,8 +114,7 @@ namespace BELDEREN.Common.App.Provider
 
 				if(!szIn.StartsWith("ENC!")) return szIn;
 
-				szIn = szIn.Substring(4);
-				return _bcCrypto.DecryptString(szIn);
+				return _bcCrypto.DecryptString(szIn.Substring(4));
             }
             catch(Exception EE)
 			{

@@ -90,10 +90,8 @@ namespace BELDEREN.Net.Server.Services {
                 responseData.dataHeader["applicationVersion"] = Configuration.AppVersion;
                 responseData.dataHeader["requestDateTime"] = DateHelper.CurrentDateTimeMsec();
             }
-            catch( Exception ) {
-                // This is a plain string literal, not an interpolated one, so the braces are
-                // stored as text.
-                LastErrorMessage = "응답 데이터 작성 중 오류가 발생했습니다.\n\n{ex.ToString()}";
+            catch( Exception ex ) {
+                LastErrorMessage = $"응답 데이터 작성 중 오류가 발생했습니다.\n\n{ex.ToString()}";
                 return null;
             }
 

@@ -84,7 +84,8 @@ namespace BELDEREN.Net.Server.SignalR
                 //주기적으로 Window Memory Free (VM 사이즈(가상 메모리)를 줄이기 위한 WIN32 API)
                 if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                 {
-                    SetProcessWorkingSetSize(System.Diagnostics.Process.GetCurrentProcess().Handle, -1, -1);
+                    using (System.Diagnostics.Process curProcess = System.Diagnostics.Process.GetCurrentProcess())
+                        SetProcessWorkingSetSize(curProcess.Handle, -1, -1);
                 }
             }
             catch (Exception ex)
@@ -132,7 +133,6 @@ namespace BELDEREN.Net.Server.SignalR
             {
                 sServiceCode = Encoding.UTF8.GetString(requestDataByte);
                 sServiceCode = Configuration.I_CP.DecryptString(sServiceCode);
-                ServerLog.Debug("[" + curConnection.ConnectionID + "] RequestMessage\n" + Beautify(sServiceCode)); //디버그 타입 메시지
 
                 //
                 //Header Check
@@ -151,6 +151,7 @@ namespace BELDEREN.Net.Server.SignalR
                     ServerLog.Error("[" + curConnection.ConnectionID + "](" + sWorkType + ") " + sLastErrorMessage);
                     return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sWorkType, "-920", sLastErrorMessage)));
                 }
+                ServerLog.Debug("[" + curConnection.ConnectionID + "] RequestMessage\n" + Beautify(sServiceCode)); //디버그 타입 메시지
 
                 sWorkType = DataHelper.getDicToString(requestData.dataHeader, "serviceCode");
                 if (string.IsNullOrEmpty(sWorkType))

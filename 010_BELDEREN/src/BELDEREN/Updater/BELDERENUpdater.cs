@@ -31,9 +31,9 @@ namespace BELDEREN.Updater
             this.InitializeComponent();
 
             // Ten blank rows fill the grid before the file list arrives.
-            // UpdaterCheker_UpdatableListFound overwrites the first ten in place and appends the
-            // rest, so its "i < 10" must match this count. With fewer than ten files, the leftover
-            // rows stay blank.
+            // UpdaterCheker_UpdatableListFound overwrites the rows that exist in place and appends
+            // the rest, so a rerun reuses the rows of the run before. With fewer than ten files,
+            // the leftover rows stay blank.
             this._dtUpdateList.Rows.Add(this._dtUpdateList.NewRow());
             this._dtUpdateList.Rows.Add(this._dtUpdateList.NewRow());
             this._dtUpdateList.Rows.Add(this._dtUpdateList.NewRow());
@@ -167,9 +167,9 @@ namespace BELDEREN.Updater
             {
                 for ( int i = 0; i < e.RemoteFiles.Count; i++)
                 {
-                    // Rows 0-9 already exist from the constructor. Only files from index 10 onward
-                    // need new rows.
-                    if (i < 10)
+                    // Rows 0-9 exist from the constructor, and a rerun finds the rows it added
+                    // before. Only files past the existing rows need new rows.
+                    if (i < this._dtUpdateList.Rows.Count)
                     {
                         this._dtUpdateList.Rows[i]["col상태"] = "대기";
                         this._dtUpdateList.Rows[i]["col파일명"] = e.RemoteFiles[i].FileName;
@@ -335,12 +335,12 @@ namespace BELDEREN.Updater
 
         private void UpdaterCheker_FileTransfering(object sender, AutoUpdater.FileTransferingEventArgs e)
         {
-            DataRow[] dr = this._dtUpdateList.Select("col파일명 = '" + (e.TransferingInfo.TransferedFileName ?? "").Replace("'", "''") + "'");
-            if (dr.Length > 0)
-                dr[0]["col상태"] = "진행";
-
             this.dvUpdateList.Invoke(new Action(() =>
             {
+                DataRow[] dr = this._dtUpdateList.Select("col파일명 = '" + (e.TransferingInfo.TransferedFileName ?? "").Replace("'", "''") + "'");
+                if (dr.Length > 0)
+                    dr[0]["col상태"] = "진행";
+
                 foreach (DataGridViewRow row in this.dvUpdateList.Rows)
                 {
                     DataGridViewTextBoxCell statusCell = row.Cells["상태"] as DataGridViewTextBoxCell;
