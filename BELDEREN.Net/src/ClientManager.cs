@@ -190,11 +190,11 @@ namespace BELDEREN.Net
                     return -620;
                 }
 
-                string ss = responsData.dataHeader["resultCode"].ToString();
-                if (ss != "0")
+                string sResultCode = responsData.dataHeader["resultCode"].ToString();
+                if (sResultCode != "0")
                 {
                     this.LastErrorMessage = responsData.dataHeader["resultMessage"].ToString();
-                    return Convert.ToInt32(ss);
+                    return Convert.ToInt32(sResultCode);
                 }
 
                 //응답 Header

@@ -85,13 +85,13 @@ namespace BELDEREN.Screen {
                 dic.Add("조회문구", searchCondition);
 
                 // A negative result means the call failed, and LastErrorMessage holds the reason.
-                if (I_CLM.CallService("고객정보목록조회", dic, out GeneralDictionary input, out GeneralDictionary output) < 0) {
+                if (I_CLM.CallService("고객정보목록조회", dic, out GeneralDictionary header, out GeneralDictionary body) < 0) {
                     ShowMessageBox(I_CLM.LastErrorMessage); return;
                 } else {
                     // The count comes from the service's 고객정보건수, not from the grid's rows.
-                    slb총건수.Text = "총 " + output.ValueString("고객정보건수") + "건";
+                    slb총건수.Text = "총 " + body.ValueString("고객정보건수") + "건";
 
-                    DataTable dt = DataHelper.getListJSonToDataTable(output.ValueString("고객정보목록"));
+                    DataTable dt = DataHelper.getListJSonToDataTable(body.ValueString("고객정보목록"));
                     belderenGeneralGrid1.DataSource = dt;
                 }
             }

@@ -16,33 +16,33 @@ namespace BELDEREN.Screen
 
         public override int Initialize()
         {
-            GeneralDictionary pGDRecv, pGDSend;
+            GeneralDictionary pGDHeader, pGDBody;
 
             GeneralDictionary pGD = new GeneralDictionary();
             // Codes are comma-joined, and each list comes back under "<code>_목록".
             pGD.Add("코드구분", $"INSTY,OSKID,DBKID,SUBNT");
 
             // On failure, setup stops with -1 and base.Initialize is skipped.
-            if (this.I_CLM.CallService("공통코드조회", pGD, out pGDRecv, out pGDSend) < 0)
+            if (this.I_CLM.CallService("공통코드조회", pGD, out pGDHeader, out pGDBody) < 0)
             {
                 this.ShowMessageBox(this.I_CLM.LastErrorMessage);
                 return -1;
             }
 
             // 인스턴스타입 목록
-            System.Data.DataTable dtInstY = BELDEREN.Common.Utility.DataHelper.getListJSonToDataTable(pGDSend.ValueString("INSTY_목록"));
+            System.Data.DataTable dtInstY = BELDEREN.Common.Utility.DataHelper.getListJSonToDataTable(pGDBody.ValueString("INSTY_목록"));
             BELDEREN.Common.Utility.ComponentHelper.SetLookUpDataSource(lue인스턴스타입, dtInstY, "코드명", "코드값", "- 전체 -");
 
             // OS 목록
-            System.Data.DataTable dtOS = BELDEREN.Common.Utility.DataHelper.getListJSonToDataTable(pGDSend.ValueString("OSKID_목록"));
+            System.Data.DataTable dtOS = BELDEREN.Common.Utility.DataHelper.getListJSonToDataTable(pGDBody.ValueString("OSKID_목록"));
             BELDEREN.Common.Utility.ComponentHelper.SetLookUpDataSource(lueOS, dtOS, "코드명", "코드값", "- 전체 -");
 
             // DB 목록
-            System.Data.DataTable dtDB = BELDEREN.Common.Utility.DataHelper.getListJSonToDataTable(pGDSend.ValueString("DBKID_목록"));
+            System.Data.DataTable dtDB = BELDEREN.Common.Utility.DataHelper.getListJSonToDataTable(pGDBody.ValueString("DBKID_목록"));
             BELDEREN.Common.Utility.ComponentHelper.SetLookUpDataSource(lueDB, dtDB, "코드명", "코드값", "- 전체 -");
 
             // 서브넷 목록
-            System.Data.DataTable dtSUBNT = BELDEREN.Common.Utility.DataHelper.getListJSonToDataTable(pGDSend.ValueString("SUBNT_목록"));
+            System.Data.DataTable dtSUBNT = BELDEREN.Common.Utility.DataHelper.getListJSonToDataTable(pGDBody.ValueString("SUBNT_목록"));
             BELDEREN.Common.Utility.ComponentHelper.SetLookUpDataSource(lue서브넷, dtSUBNT, "코드명", "코드값", "- 전체 -");
 
             // 운영상태
@@ -109,7 +109,7 @@ namespace BELDEREN.Screen
                 return;
             }
 
-            GeneralDictionary pGDRecv, pGDSend;
+            GeneralDictionary pGDHeader, pGDBody;
             GeneralDictionary Param = new GeneralDictionary();
             Param.Add("조회구분", 조회구분);
             Param.Add("조회문구", 조회문구);
@@ -127,16 +127,16 @@ namespace BELDEREN.Screen
             Param.Add("운영시작일From", this.dte운영시작일From.Text.Replace("-",""));
             Param.Add("운영시작일To", this.dte운영시작일To.Text.Replace("-",""));
 
-            if (this.I_CLM.CallService("인스턴스정보목록조회", Param, out pGDRecv, out pGDSend) < 0)
+            if (this.I_CLM.CallService("인스턴스정보목록조회", Param, out pGDHeader, out pGDBody) < 0)
             {
                 this.ShowMessageBox(this.I_CLM.LastErrorMessage);
                 return;
             }
 
             // The count shown comes from the service, not from the rows received.
-            string n총건수 = pGDSend.ValueString("인스턴스정보건수");
+            string n총건수 = pGDBody.ValueString("인스턴스정보건수");
             this.slb총건수.Text = "총 " + n총건수 + "건";
-            System.Data.DataTable dt = BELDEREN.Common.Utility.DataHelper.getListJSonToDataTable(pGDSend.ValueString("인스턴스정보목록"));
+            System.Data.DataTable dt = BELDEREN.Common.Utility.DataHelper.getListJSonToDataTable(pGDBody.ValueString("인스턴스정보목록"));
             this.belderenGeneralGrid1.DataSource = dt;
         }
 
@@ -150,9 +150,9 @@ namespace BELDEREN.Screen
             }
             // Getting File Name
             string 화면명 = "iServer_인스턴스정보";
-            string 초월일시 = BELDEREN.Common.Utility.DateHelper.CurrentDateTime();
+            string 현재일시 = BELDEREN.Common.Utility.DateHelper.CurrentDateTime();
             
-            string fileName = 화면명 + "_" + 초월일시;
+            string fileName = 화면명 + "_" + 현재일시;
 
             string path = string.Empty;
 

@@ -41,9 +41,9 @@ namespace BELDEREN.Server
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 
-                BELDERENServerProvider _pAp = new BELDERENServerProvider();
-                if (_pAp.Initialize() < 0) return;
-                _pAp.Execute();
+                BELDERENServerProvider oApp = new BELDERENServerProvider();
+                if (oApp.Initialize() < 0) return;
+                oApp.Execute();
             }
             catch(Exception e)
             {

@@ -201,15 +201,15 @@ namespace BELDEREN.Common.Utility
         /// <returns>성공시 true, 숫자와 숫자가 아닌 문자가 1글자 이상이 아닐 경우 false</returns>
         static public bool IsAlphaNumericComposed(string szIn)
         {
-            string nTemp;
-            // nTemp keeps only the non-digit characters. Comparing its length with the input
+            string szNonDigits;
+            // szNonDigits keeps only the non-digit characters. Comparing its length with the input
             // length below tells whether any digit was removed.
-            nTemp = Regex.Replace(szIn, @"[0-9]", "");
+            szNonDigits = Regex.Replace(szIn, @"[0-9]", "");
 
             //=============================================================
             // 문자가 하나라도 없을 경우 false 를 반환
             //=============================================================
-            if (string.IsNullOrEmpty(nTemp))
+            if (string.IsNullOrEmpty(szNonDigits))
             {
                 return false;
             }
@@ -217,7 +217,7 @@ namespace BELDEREN.Common.Utility
             //=============================================================
             // 숫자가 하나라도 없을 경우 false 를 반환
             //=============================================================
-            if (szIn.Length == nTemp.Length)
+            if (szIn.Length == szNonDigits.Length)
             {
                 return false;
             }

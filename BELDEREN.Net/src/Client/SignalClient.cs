@@ -308,8 +308,8 @@ namespace BELDEREN.Net.Client
                 // UTF-8 bytes, so it is decoded and decrypted in the reverse order of sending.
                 var result = _Proxy.Invoke<byte[]>("CallService", System.Text.Encoding.UTF8.GetBytes(jsonData)).Result;
 
-                string sRegEntity = BELDEREN.Common.Application.Configuration.I_CP.DecryptString(System.Text.Encoding.UTF8.GetString(result));
-                ResponseData = Newtonsoft.Json.JsonConvert.DeserializeObject<Service>(sRegEntity);
+                string sResponseMessage = BELDEREN.Common.Application.Configuration.I_CP.DecryptString(System.Text.Encoding.UTF8.GetString(result));
+                ResponseData = Newtonsoft.Json.JsonConvert.DeserializeObject<Service>(sResponseMessage);
             }
             catch (Exception ex)
             {

@@ -14,10 +14,10 @@ namespace BELDEREN.Screen.Base
         public SCPBase()
         {
             InitializeComponent();
-            ButtonCollection.ListChanged += new ListChangedEventHandler(AMSButtonCollection_ListChanged);
+            ButtonCollection.ListChanged += new ListChangedEventHandler(ButtonCollection_ListChanged);
             // This hooks the form's Resize. The strip is docked to the bottom, so its width
             // follows the form.
-            this.Resize += new EventHandler(pnlBootom_Resize);
+            this.Resize += new EventHandler(SCPBase_Resize);
         }
 
         #region Overrides of ScreenBase
@@ -59,19 +59,19 @@ namespace BELDEREN.Screen.Base
             get { return buttonCollection; }
             set
             {
-                buttonCollection.ListChanged -= AMSButtonCollection_ListChanged;
+                buttonCollection.ListChanged -= ButtonCollection_ListChanged;
                 buttonCollection = value;
-                buttonCollection.ListChanged += AMSButtonCollection_ListChanged;
+                buttonCollection.ListChanged += ButtonCollection_ListChanged;
             }
         }
 
-        private void AMSButtonCollection_ListChanged(object sender, ListChangedEventArgs e)
+        private void ButtonCollection_ListChanged(object sender, ListChangedEventArgs e)
         {
             SuspendLayout();
             // Detach before clearing: otherwise each button removed by Clear would fire
             // ControlRemoved and be deleted from ButtonCollection, emptying the list and raising
             // ListChanged again from inside this handler.
-            pnlBottom.ControlRemoved -= FlowLayoutPanel1_ControlRemoved;
+            pnlBottom.ControlRemoved -= pnlBottom_ControlRemoved;
             pnlBottom.Controls.Clear();
 
             // add buttons to bottom
@@ -86,7 +86,7 @@ namespace BELDEREN.Screen.Base
                 pnlBottom.Controls.Add(button);
                 button.VisibleChanged += Button_VisibleChanged;
             }
-            pnlBottom.ControlRemoved += FlowLayoutPanel1_ControlRemoved;
+            pnlBottom.ControlRemoved += pnlBottom_ControlRemoved;
             ResumeLayout();
             setBtnPosition();
         }
@@ -95,7 +95,7 @@ namespace BELDEREN.Screen.Base
         /// Keeps ButtonCollection in step when a button leaves the strip some other way. Buttons
         /// are matched by Name, so with duplicate names the first match is removed.
         /// </summary>
-        private void FlowLayoutPanel1_ControlRemoved(object sender, ControlEventArgs e)
+        private void pnlBottom_ControlRemoved(object sender, ControlEventArgs e)
         {
             try
             {
@@ -116,7 +116,7 @@ namespace BELDEREN.Screen.Base
 
         }
 
-        private void pnlBootom_Resize(object sender, EventArgs e)
+        private void SCPBase_Resize(object sender, EventArgs e)
         {
             setBtnPosition();
         }

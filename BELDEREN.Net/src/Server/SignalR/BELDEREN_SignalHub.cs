@@ -116,9 +116,9 @@ namespace BELDEREN.Net.Server.SignalR
                 return null;
             }
 
-            string sWorkType = string.Empty;
-            string sAppVersion = string.Empty;
             string sServiceCode = string.Empty;
+            string sAppVersion = string.Empty;
+            string sRequestMessage = string.Empty;
 
             string sSendMessage = string.Empty;
 
@@ -131,66 +131,66 @@ namespace BELDEREN.Net.Server.SignalR
 
             try
             {
-                sServiceCode = Encoding.UTF8.GetString(requestDataByte);
-                sServiceCode = Configuration.I_CP.DecryptString(sServiceCode);
+                sRequestMessage = Encoding.UTF8.GetString(requestDataByte);
+                sRequestMessage = Configuration.I_CP.DecryptString(sRequestMessage);
 
                 //
                 //Header Check
                 //
-                if (string.IsNullOrEmpty(sServiceCode))
+                if (string.IsNullOrEmpty(sRequestMessage))
                 {
                     sLastErrorMessage = "서비스 요청 중 오류가 발생했습니다.\n\n[RequestMessage is null]";
-                    ServerLog.Error("[" + curConnection.ConnectionID + "](" + sWorkType + ") " + sLastErrorMessage);
-                    return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sWorkType, "-910", sLastErrorMessage)));
+                    ServerLog.Error("[" + curConnection.ConnectionID + "](" + sServiceCode + ") " + sLastErrorMessage);
+                    return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sServiceCode, "-910", sLastErrorMessage)));
                 }
 
-                requestData = JsonConvert.DeserializeObject<Service>(sServiceCode);
+                requestData = JsonConvert.DeserializeObject<Service>(sRequestMessage);
                 if (requestData == null)
                 {
                     sLastErrorMessage = "서비스 요청 중 오류가 발생했습니다.\n\n[RequestData is null]";
-                    ServerLog.Error("[" + curConnection.ConnectionID + "](" + sWorkType + ") " + sLastErrorMessage);
-                    return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sWorkType, "-920", sLastErrorMessage)));
+                    ServerLog.Error("[" + curConnection.ConnectionID + "](" + sServiceCode + ") " + sLastErrorMessage);
+                    return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sServiceCode, "-920", sLastErrorMessage)));
                 }
-                ServerLog.Debug("[" + curConnection.ConnectionID + "] RequestMessage\n" + Beautify(sServiceCode)); //디버그 타입 메시지
+                ServerLog.Debug("[" + curConnection.ConnectionID + "] RequestMessage\n" + Beautify(sRequestMessage)); //디버그 타입 메시지
 
-                sWorkType = DataHelper.getDicToString(requestData.dataHeader, "serviceCode");
-                if (string.IsNullOrEmpty(sWorkType))
+                sServiceCode = DataHelper.getDicToString(requestData.dataHeader, "serviceCode");
+                if (string.IsNullOrEmpty(sServiceCode))
                 {
                     sLastErrorMessage = "서비스 요청 중 오류가 발생했습니다.\n\n[ServiceCode is null]";
-                    ServerLog.Error("[" + curConnection.ConnectionID + "](" + sWorkType + ") " + sLastErrorMessage);
-                    return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sWorkType, "-930", sLastErrorMessage)));
+                    ServerLog.Error("[" + curConnection.ConnectionID + "](" + sServiceCode + ") " + sLastErrorMessage);
+                    return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sServiceCode, "-930", sLastErrorMessage)));
                 }
 
                 sAppVersion = DataHelper.getDicToString(requestData.dataHeader, "appVersion");
                 if (string.IsNullOrEmpty(sAppVersion))
                 {
                     sLastErrorMessage = "서비스 요청 중 오류가 발생했습니다.\n\n[AppicationVersion is null]";
-                    ServerLog.Error("[" + curConnection.ConnectionID + "](" + sWorkType + ") " + sLastErrorMessage);
-                    return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sWorkType, "-940", sLastErrorMessage)));
+                    ServerLog.Error("[" + curConnection.ConnectionID + "](" + sServiceCode + ") " + sLastErrorMessage);
+                    return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sServiceCode, "-940", sLastErrorMessage)));
                 }
                 if (Configuration.AppVersion.Equals(sAppVersion) == false)
                 {
                     sLastErrorMessage = "서비스 요청 중 오류가 발생했습니다.\n\n[Application Version Disagreement]";
-                    ServerLog.Error("[" + curConnection.ConnectionID + "](" + sWorkType + ") " + sLastErrorMessage);
-                    return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sWorkType, "-950", sLastErrorMessage)));
+                    ServerLog.Error("[" + curConnection.ConnectionID + "](" + sServiceCode + ") " + sLastErrorMessage);
+                    return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sServiceCode, "-950", sLastErrorMessage)));
                 }
             }
             catch (Exception ex)
             {
                 sLastErrorMessage = "서비스 파싱 중 오류가 발생했습니다.\n\n" + ex.ToString();
-                ServerLog.Error("[" + curConnection.ConnectionID + "](" + sWorkType + ") " + sLastErrorMessage);
-                return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sWorkType, "-999", sLastErrorMessage)));
+                ServerLog.Error("[" + curConnection.ConnectionID + "](" + sServiceCode + ") " + sLastErrorMessage);
+                return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sServiceCode, "-999", sLastErrorMessage)));
             }
 
 
             try
             {
-                ExcuteService.ServiceFunction SF = ServerManager.EXService.GetServiceFunction(sWorkType);
+                ExcuteService.ServiceFunction SF = ServerManager.EXService.GetServiceFunction(sServiceCode);
                 if (SF == null)
                 {
                     sLastErrorMessage = "정의되지 않은 서비스가 호출 되었습니다.";
-                    ServerLog.Error("[" + curConnection.ConnectionID + "](" + sWorkType + ") " + sLastErrorMessage);
-                    return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sWorkType, "-800", sLastErrorMessage)));
+                    ServerLog.Error("[" + curConnection.ConnectionID + "](" + sServiceCode + ") " + sLastErrorMessage);
+                    return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sServiceCode, "-800", sLastErrorMessage)));
                 }
 
 
@@ -201,14 +201,14 @@ namespace BELDEREN.Net.Server.SignalR
                 if (nResult < 0)
                 {
                     sLastErrorMessage = "서비스 처리 중 오류가 발생했습니다.\n\n" + ServerManager.EXService.LastErrorMessage;
-                    ServerLog.Error("[" + curConnection.ConnectionID + "](" + sWorkType + ") " + sLastErrorMessage);
-                    return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sWorkType, nResult.ToString(), sLastErrorMessage)));
+                    ServerLog.Error("[" + curConnection.ConnectionID + "](" + sServiceCode + ") " + sLastErrorMessage);
+                    return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sServiceCode, nResult.ToString(), sLastErrorMessage)));
                 }
                 #endregion
 
                 #region 응답처리_정상처리
 
-                sSendMessage = JsonConvert.SerializeObject(MakeResponseData(responseData, sWorkType, nResult.ToString(), ""));
+                sSendMessage = JsonConvert.SerializeObject(MakeResponseData(responseData, sServiceCode, nResult.ToString(), ""));
                 ServerLog.Debug("[" + curConnection.ConnectionID + "] ResponseMessage:\n" + Beautify(sSendMessage));  //디버그 타입 메시지
 
                 returnMessage = Encoding.UTF8.GetBytes(Configuration.I_CP.EncryptString(sSendMessage));
@@ -219,8 +219,8 @@ namespace BELDEREN.Net.Server.SignalR
             catch (Exception ex)
             {
                 sLastErrorMessage = "서비스 처리 중 오류가 발생했습니다.\n\n" + ex.ToString();
-                ServerLog.Error("[" + curConnection.ConnectionID + "](" + sWorkType + ") " + sLastErrorMessage);
-                return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sWorkType, "-899", sLastErrorMessage)));
+                ServerLog.Error("[" + curConnection.ConnectionID + "](" + sServiceCode + ") " + sLastErrorMessage);
+                return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(MakeResponseData(responseData, sServiceCode, "-899", sLastErrorMessage)));
             }
 
             return returnMessage;
