@@ -103,7 +103,6 @@ namespace BELDEREN.App.Starter
                 }
             }
 
-            int nUpdaterResult = 0;
             // 업데이터 파일이 있으면 실행
             if (File.Exists(szUpdater))
             {
@@ -120,8 +119,6 @@ namespace BELDEREN.App.Starter
                     // The launcher blocks until the updater exits; any failure to start it asks
                     // the user whether to go on, and either answer ends Main.
                     proc.WaitForExit();
-
-                    nUpdaterResult = proc.ExitCode;
                 }
                 catch
                 {

@@ -100,7 +100,7 @@ namespace BELDEREN.App
                 ProcessStartInfo procInfo = new ProcessStartInfo();
                 procInfo.Arguments = "/RunStarter";
                 procInfo.FileName = strFile;
-                Process bProcess = Process.Start(procInfo);
+                Process.Start(procInfo);
             }
             else
             {
@@ -110,7 +110,7 @@ namespace BELDEREN.App
                 procInfoRunAs.Verb = "runas";
                 procInfoRunAs.FileName = strFile;
                 procInfoRunAs.Arguments = "/RunStarter";
-                Process bProcessRunAs = Process.Start(procInfoRunAs);
+                Process.Start(procInfoRunAs);
             }
         }
 

@@ -20,7 +20,7 @@ namespace BELDEREN.Screen
 
             GeneralDictionary pGD = new GeneralDictionary();
             // Codes are comma-joined, and each list comes back under "<code>_목록".
-            pGD.Add("코드구분", $"INSTY,OSKID,DBKID,SUBNT");
+            pGD.Add("코드구분", "INSTY,OSKID,DBKID,SUBNT");
 
             // On failure, setup stops with -1 and base.Initialize is skipped.
             if (this.I_CLM.CallService("공통코드조회", pGD, out pGDHeader, out pGDBody) < 0)

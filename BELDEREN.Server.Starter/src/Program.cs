@@ -26,7 +26,6 @@ namespace BELDEREN.Server.Starter
             // CodeBase is a file URI, so escapes such as %20 must be decoded before the path is
             // used on disk.
             string strCompletePath = Uri.UnescapeDataString(uri.Path);
-            string strArgument = string.Empty;
 
             string strFilePath = Path.GetDirectoryName(strCompletePath);
 

@@ -28,12 +28,6 @@ namespace BELDEREN.Server
         {
             try
             {
-                string strArgs = "";
-                if (args.Length > 0)
-                {
-                    strArgs = args[0];
-                }
-
                 // A second launch exits silently with no dialog.
                 if (IsAlreadyRunning()) return;
 

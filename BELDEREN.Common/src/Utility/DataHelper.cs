@@ -132,7 +132,7 @@ namespace BELDEREN.Common.Utility
             if (string.IsNullOrEmpty(ListJSon)) return null;
             try
             {
-                var aListDic = (List<Dictionary<string, string>>)JsonConvert.DeserializeObject(ListJSon, typeof(List<Dictionary<string, string>>));
+                var aListDic = JsonConvert.DeserializeObject<List<Dictionary<string, string>>>(ListJSon);
 
                 Dictionary<string, string> Dic;
 
@@ -148,7 +148,7 @@ namespace BELDEREN.Common.Utility
 
                 foreach (var item in aListDic)
                 {
-                    Dic = (Dictionary<string, string>)item;
+                    Dic = item;
 
                     var row = dtData.NewRow();
                     foreach (string key in Dic.Keys)

@@ -182,7 +182,7 @@ namespace BELDEREN.Common.Utility
             {
                 // Parse follows the current thread culture, so the same text can pass or fail on
                 // different machines.
-                DateTime temp = DateTime.Parse(sDateTime);
+                DateTime.Parse(sDateTime);
 
                 bResult = true;
             }

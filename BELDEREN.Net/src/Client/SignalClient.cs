@@ -96,13 +96,12 @@ namespace BELDEREN.Net.Client
                 var ClientInfo = new Dictionary<string, string>();
                 ClientInfo.Add("ClientIP", "0.0.0.0");
                 tmpConn = new HubConnection("http://" + sServerIP + ":" + sServerPort, ClientInfo);
-                IHubProxy _Proxy = tmpConn.CreateHubProxy("BELDEREN_HUB");
+                tmpConn.CreateHubProxy("BELDEREN_HUB");
                 // Wait blocks the calling thread until the handshake finishes or fails; failures
                 // surface as an AggregateException caught below.
                 tmpConn.Start(new Microsoft.AspNet.SignalR.Client.Transports.ServerSentEventsTransport()).Wait();
                 tmpConn.Stop(TimeSpan.FromMilliseconds(5000));
 
-                _Proxy = null;
                 tmpConn = null;
             }
             catch (Exception ex)
@@ -235,8 +234,6 @@ namespace BELDEREN.Net.Client
         /// </summary>
         private void CloseConnection(TimeSpan timeout)
         {
-            string errmsg = String.Empty;
-
             try
             {
                 if (_connection != null)

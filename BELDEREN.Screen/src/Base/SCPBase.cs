@@ -101,7 +101,7 @@ namespace BELDEREN.Screen.Base
             {
                 if (e.Control is BELDERENSimpleButton)
                 {
-                    BELDERENSimpleButton bd = ButtonCollection.FirstOrDefault(x => x.Name == (e.Control as BELDERENSimpleButton).Name);
+                    BELDERENSimpleButton bd = ButtonCollection.FirstOrDefault(x => x.Name == e.Control.Name);
                     ButtonCollection.Remove(bd);
                 }
             }

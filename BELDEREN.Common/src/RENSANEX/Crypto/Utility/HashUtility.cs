@@ -43,7 +43,7 @@ namespace RENSANEX.Crypto.Utility
             try
             {
                 using (FileStream fileStream = File.OpenRead(file))
-                    return SHA256((Stream)fileStream);
+                    return SHA256(fileStream);
             }
             catch (Exception ex)
             {
