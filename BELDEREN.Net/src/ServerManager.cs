@@ -75,7 +75,7 @@ namespace BELDEREN.Net
                 }
 
 
-                Thread.Sleep(-1);
+                Thread.Sleep(Timeout.Infinite);
             }
             catch (Exception ex)
             {
