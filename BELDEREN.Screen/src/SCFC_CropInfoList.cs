@@ -54,7 +54,7 @@ namespace BELDEREN.Screen {
             return base.Initialize();
         }
 
-        private void SCFC_CropInfo_Shown ( object sender, EventArgs e ) {
+        private void SCFC_CropInfoList_Shown ( object sender, EventArgs e ) {
             // Selects "- 전체 -" again once the screen is shown, so a first search runs unfiltered.
             lue검색조건.ItemIndex = 0;
         }
@@ -552,7 +552,7 @@ namespace BELDEREN.Screen {
             Name = "SCFC_CropInfoList";
             ScreenName = "고객정보관리";
             Text = "SCFC_CropInfo";
-            Shown += SCFC_CropInfo_Shown;
+            Shown += SCFC_CropInfoList_Shown;
             Controls.SetChildIndex(layoutControl2, 0);
             ((System.ComponentModel.ISupportInitialize)layoutControl2).EndInit();
             layoutControl2.ResumeLayout(false);

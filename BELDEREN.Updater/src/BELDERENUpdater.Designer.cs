@@ -321,7 +321,7 @@ namespace BELDEREN.Updater
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "BELDERENUpdater";
             this.Text = "NewUpdater";
-            this.Load += new System.EventHandler(this.NewUpdater_Load);
+            this.Load += new System.EventHandler(this.BELDERENUpdater_Load);
             this.pnlTitle.ResumeLayout(false);
             this.pnlTitle.PerformLayout();
             this.pnlfooter.ResumeLayout(false);

@@ -102,7 +102,7 @@ namespace BELDEREN.Updater
             this.UpdaterCheker.Run();
         }
 
-        private void NewUpdater_Load(object sender, EventArgs e)
+        private void BELDERENUpdater_Load(object sender, EventArgs e)
         {
             // The updater has to exist before the worker starts, because worker_DoWork calls Run
             // on it.

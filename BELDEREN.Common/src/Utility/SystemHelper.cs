@@ -18,7 +18,7 @@ namespace BELDEREN.Common.Utility
         {
             // Only Windows NT-family systems with major version 5 or later are queried; every
             // other platform returns false without touching WMI.
-            bool flag = false;
+            bool bIs64Bit = false;
             OperatingSystem osVersion = Environment.OSVersion;
             ManagementObjectSearcher searcher = null;
             object computerType = null;
@@ -46,7 +46,7 @@ namespace BELDEREN.Common.Utility
                         // false.
                         if (computerType.ToString().IndexOf("x64") == 0)
                         {
-                            flag = true;
+                            bIs64Bit = true;
                         }
                     }
                 }
@@ -56,10 +56,10 @@ namespace BELDEREN.Common.Utility
                 // Any WMI or access failure is logged and treated as "not 64-bit" rather than
                 // passed on to the caller.
                 Trace.WriteLine(ex.ToString());
-                flag = false;
+                bIs64Bit = false;
             }
 
-            return flag;
+            return bIs64Bit;
         }
 
         /// <summary>

@@ -468,7 +468,7 @@ namespace BELDEREN.Common.Utility
         {
             int nKey, nRes;
 
-            int nTemp = 0;
+            int nSum = 0;
 
             string[] szWeight = { "1", "3", "7", "1", "3", "7", "1", "3", "5" };
 
@@ -486,17 +486,17 @@ namespace BELDEREN.Common.Utility
             for (nRes = 0; nRes < 9; nRes++)
             {
                 // The first nine digits are multiplied by weights 1,3,7,1,3,7,1,3,5 and summed.
-                nTemp += Convert.ToInt32(szBizNo[nRes].ToString()) * int.Parse(szWeight[nRes]);
+                nSum += Convert.ToInt32(szBizNo[nRes].ToString()) * int.Parse(szWeight[nRes]);
             }
 
             // The ninth digit times 5 is added again, divided by 10 with integer division. For
             // example, digit 7 gives 35/10 = 3.
-            nTemp += Convert.ToInt32(szBizNo[8].ToString()) * 5 / 10; //보정
+            nSum += Convert.ToInt32(szBizNo[8].ToString()) * 5 / 10; //보정
 
             //========================================
             // 2. 10으로 나눈 나머지를 구함(10에서 뺌)
             //========================================
-            nRes = nTemp % 10;     //나머지
+            nRes = nSum % 10;     //나머지
 
             // The check digit is (10 − sum mod 10) mod 10. For example, a sum of 143 gives
             // remainder 3, so the check digit is 7.
